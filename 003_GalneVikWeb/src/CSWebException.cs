@@ -112,4 +112,22 @@ namespace GalneVik.Web
         {
         }
     }
+
+    /// <summary>
+    /// 受信データのパースに失敗したことを表す。
+    /// </summary>
+    public class CSWebResponseParseFailedException
+        :
+            CSWebResponseException
+    {
+        /// <summary>
+        /// 原因となった例外を指定して、例外クラスのインスタンスを初期化します。
+        /// </summary>
+        /// <param name="innerException">現在の例外の原因である例外。</param>
+        public CSWebResponseParseFailedException(Exception innerException)
+            :
+                base("受信データのパースに失敗しました。", innerException)
+        {
+        }
+    }
 }

@@ -510,9 +510,9 @@ namespace GalneVik.Web
                 {
                     res = req.GetResponse() as HttpWebResponse;
                 }
-                catch (WebException)
+                catch (WebException e) when (e.Response is HttpWebResponse)
                 {
-                    throw;
+                    res = (HttpWebResponse)e.Response;
                 }
 
                 switch (res.StatusCode)
@@ -580,9 +580,9 @@ namespace GalneVik.Web
                 {
                     res = req.GetResponse() as HttpWebResponse;
                 }
-                catch (WebException)
+                catch (WebException e) when (e.Response is HttpWebResponse)
                 {
-                    throw;
+                    res = (HttpWebResponse)e.Response;
                 }
 
                 switch (res.StatusCode)

@@ -1,0 +1,9 @@
+namespace GalneVik.CSData.CSCheckData
+{
+    /// <summary>
+    /// チェックリストのデータを表すインターフェイスです。
+    /// </summary>
+    public interface ICSCheckData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalneVik
+{
+	/// <summary>
+	/// バージョン情報
+	/// </summary>
+	public class CSVersionInfo
+	{
+	}
+}

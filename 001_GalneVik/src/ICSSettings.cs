@@ -1,0 +1,9 @@
+namespace GalneVik
+{
+	/// <summary>
+	/// 設定
+	/// </summary>
+	public interface ICSSettings
+	{
+	}
+}

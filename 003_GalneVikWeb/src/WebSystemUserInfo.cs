@@ -1,0 +1,9 @@
+namespace GalneVik.Web
+{
+    /// <summary>
+    /// ログインしたユーザの情報
+    /// </summary>
+    public class WebSystemUserInfo
+    {
+    }
+}
