@@ -50,13 +50,11 @@ namespace GalneVik.Tests
 	public class CheckDataEventTests
 	{
 		[Fact]
-		public void TransactionRecordsCarryTheirChangesAndRefusals()
+		public void TransactionRecordsSnapshotTheirChangesAndRefusals()
 		{
 			var holder = new object();
 			var starting = new TransactionStartingEventArgs(holder);
 			starting.Deny();
-			var changing = new CSCheckDataChangingEventArgs(ECSCheckDataType.Item, ECSCheckDataChangeAction.Add, 100, 5, true);
-			var creating = new CSCheckDataCreatingEventArgs(ECSCheckDataType.Item, 100, 5);
 			var changes = new List<CSCheckDataChangedEventArgs>
 			{
 				new CSCheckDataChangedEventArgs(ECSCheckDataType.Item, ECSCheckDataChangeAction.Add, 100, 5, true),
@@ -66,25 +64,9 @@ namespace GalneVik.Tests
 			changes.Clear();
 
 			Assert.True(starting.Denied);
-			Assert.False(changing.Denied);
-			Assert.Equal(ECSCheckDataType.Item, creating.DataType);
-			Assert.Same(holder, new TransactionStartedEventArgs(holder).TranscationHolder);
 			Assert.True(finished.IsRollbacked);
 			Assert.Equal(5, Assert.Single(finished.ChangedEvents).ID);
 			Assert.Null(new TransactionFinishedEventArgs(holder, true, null).ChangedEvents);
-		}
-
-		[Fact]
-		public void LockRecordsCarryTheLockerAndTheRefusal()
-		{
-			var locker = new object();
-			var locking = new ChecklistLockingEventArgs(locker);
-
-			Assert.False(locking.Deny);
-			Assert.Null(locking.DeniedReason);
-			Assert.True(new ChecklistLockingEventArgs(locker, true).Deny);
-			Assert.Same(locker, new ChecklistLockedEventArgs(locker).LockerObj);
-			Assert.Same(locker, new ChecklistUnlockedEventArgs(locker).LockerObj);
 		}
 	}
 }

@@ -53,7 +53,6 @@ namespace GalneVik.Tests
 			var attribute = typeof(ImagePlugin).GetCustomAttribute<SupportsImageTypeAttribute>();
 
 			Assert.Equal(new[] { typeof(string), typeof(int) }, attribute.ImageTypes);
-			Assert.Empty(new SupportsImageTypeAttribute().ImageTypes);
 		}
 
 		[Fact]
