@@ -262,7 +262,7 @@ namespace GalneVik.Web
         {
             if (string.IsNullOrEmpty(this.UserID))
             {
-                throw new InvalidOperationException("ホストが指定されていません。");
+                throw new InvalidOperationException("ユーザIDが指定されていません。");
             }
             if (this.password_ == null)
             {

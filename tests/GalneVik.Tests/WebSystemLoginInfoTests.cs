@@ -95,7 +95,7 @@ namespace GalneVik.Tests
             Assert.False(login.HasLoggedIn);
             Assert.Throws<ArgumentNullException>(() => login.Login(null, "x"));
             Assert.Throws<ArgumentNullException>(() => login.Login("x", null));
-            Assert.Throws<InvalidOperationException>(() => new WebSystemLoginInfo(WebSystemFixture.Host).RetryLogin());
+            Assert.Equal("ユーザIDが指定されていません。", Assert.Throws<InvalidOperationException>(() => new WebSystemLoginInfo(WebSystemFixture.Host).RetryLogin()).Message);
             Assert.Throws<UnauthorizedAccessException>(() => new WebSystemLoginInfo(WebSystemFixture.Host).GetRequestForString("page"));
         }
 
