@@ -9,13 +9,13 @@ namespace GalneVik
 	public static class CSCommon
 	{
 			/// <summary>
-			/// Lists every public property as "TypeName{Name: value, Name: value}". A null dstObj
+			/// Lists every public property but indexers as "TypeName{Name: value, Name: value}". A null dstObj
 			/// throws at GetType, and a type with no public properties yields "TypeName{}".
 			/// </summary>
 			public static string ObjectToString(object dstObj)
 		{
 			Type type = dstObj.GetType();
-			PropertyInfo[] properties = type.GetProperties();
+			PropertyInfo[] properties = type.GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToArray();
 
 			StringBuilder sb = new StringBuilder();
 			sb.Append(type.Name);
