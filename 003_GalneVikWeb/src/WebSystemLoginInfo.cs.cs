@@ -114,10 +114,9 @@ namespace GalneVik.Web
             var serializer = new XmlSerializer(typeof(SerializationInfo));
             var info = new SerializationInfo();
 
-            // ホスト名・ID・ログイン状態は必ず使う
+            // ホスト名・ID・ログイン状態は必ず使う（パスワードは平文で残さないよう保存しない）
             info.Host = loginInfo.Host;
             info.UserID = loginInfo.UserID;
-            info.Password = loginInfo.password_;
             info.HasLoggedIn = loginInfo.HasLoggedIn;
 
             if (loginInfo.cookieContainer_ != null)
@@ -126,7 +125,7 @@ namespace GalneVik.Web
                 try
                 {
                     cookie = loginInfo.cookieContainer_.GetCookies(new Uri(loginInfo.GetUri()))["MIKISAN"];
-                    info.SessionID = cookie.Value;
+                    info.SessionID = cookie != null ? cookie.Value : null;
                 }
                 catch (Exception e)
                 {
@@ -201,8 +200,9 @@ namespace GalneVik.Web
         /// <exception cref="System.UnauthorizedAccessException">ユーザIDかパスワードが不正で認証に失敗</exception>
         public WebSystemUserInfo Login(string userid, string password)
         {
-            // 失敗しているときのためにクッキーを初期化しておく
+            // 失敗しているときのためにクッキーとログイン状態を初期化しておく
             this.cookieContainer_ = new CookieContainer();
+            this.HasLoggedIn = false;
 
             if (userid == null)
             {
@@ -229,9 +229,9 @@ namespace GalneVik.Web
             var userInfo = new WebSystemUserInfo();
             try
             {
-                if (response == null)
+                if (this.cookieContainer_.GetCookies(new Uri(this.GetUri()))["MIKISAN"] == null)
                 {
-                    throw new Exception("受信データのパースに失敗しました。");
+                    throw new Exception("セッションクッキーを受信できませんでした。");
                 }
             }
             catch (Exception innerException)
@@ -449,10 +449,10 @@ namespace GalneVik.Web
         {
             if (string.IsNullOrEmpty(page))
             {
-                return string.Format("http://{0}", this.Host);
+                return string.Format("https://{0}", this.Host);
             }
 
-            return string.Format("http://{0}/{1}", this.Host, page);
+            return string.Format("https://{0}/{1}", this.Host, page);
         }
 
         /// <summary>

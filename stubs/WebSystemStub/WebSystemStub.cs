@@ -1,6 +1,7 @@
-// A stand-in for the organiser's web system, not the real server. It serves one HttpListener
-// prefix for one user id and password so that WebSystemLoginInfo can sign in, send requests
-// with its session cookie and sign out. Usage: WebSystemStub <user> <password> [prefix]
+// A stand-in for the organiser's web system, not the real server. It serves HTTPS on one port of
+// localhost, with a self-signed certificate made at start, for one user id and password so that
+// WebSystemLoginInfo can sign in, send requests with its session cookie and sign out.
+// Usage: WebSystemStub <user> <password> [port]
 namespace GalneVik.Stubs
 {
     using System;
@@ -8,9 +9,14 @@ namespace GalneVik.Stubs
     using System.IO;
     using System.Net;
     using System.Security.Cryptography;
+    using System.Security.Cryptography.X509Certificates;
     using System.Text;
-    using System.Threading;
+    using System.Threading.Tasks;
     using System.Web;
+    using Microsoft.AspNetCore.Builder;
+    using Microsoft.AspNetCore.Hosting;
+    using Microsoft.AspNetCore.Http;
+    using Microsoft.Extensions.Logging;
 
     /// <summary>
     /// Stand-in web system: POST auth/login, GET logout.php, and any other path behind the session.
@@ -24,88 +30,76 @@ namespace GalneVik.Stubs
         /// </summary>
         public const string SessionCookie = "MIKISAN";
 
-        private readonly HttpListener listener_ = new HttpListener();
+        private readonly WebApplication app_;
         private readonly HashSet<string> sessions_ = new HashSet<string>();
         private readonly string userID_;
         private readonly string password_;
-        private readonly Thread thread_;
 
-        public WebSystemStub(string prefix, string userID, string password)
+        /// <summary>
+        /// The self-signed certificate that the stand-in serves, for localhost.
+        /// </summary>
+        public X509Certificate2 Certificate { get; }
+
+        public WebSystemStub(int port, string userID, string password)
         {
             this.userID_ = userID;
             this.password_ = password;
-            this.listener_.Prefixes.Add(prefix);
-            this.listener_.Start();
-            this.thread_ = new Thread(this.Serve) { IsBackground = true };
-            this.thread_.Start();
+
+            using (var key = ECDsa.Create(ECCurve.NamedCurves.nistP256))
+            {
+                var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256);
+                var names = new SubjectAlternativeNameBuilder();
+                names.AddDnsName("localhost");
+                request.CertificateExtensions.Add(names.Build());
+                this.Certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddMinutes(-5), DateTimeOffset.Now.AddDays(30));
+            }
+
+            var builder = WebApplication.CreateSlimBuilder();
+            builder.Logging.ClearProviders();
+            builder.WebHost.ConfigureKestrel(options => options.ListenLocalhost(port, listen => listen.UseHttps(this.Certificate)));
+            this.app_ = builder.Build();
+            this.app_.Run(this.Handle);
+            this.app_.StartAsync().GetAwaiter().GetResult();
         }
 
         public static void Main(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: WebSystemStub <user> <password> [prefix]");
+                Console.Error.WriteLine("usage: WebSystemStub <user> <password> [port]");
                 Environment.Exit(2);
             }
 
-            var prefix = args.Length > 2 ? args[2] : "http://localhost:80/";
-            using (new WebSystemStub(prefix, args[0], args[1]))
+            var port = args.Length > 2 ? int.Parse(args[2]) : 443;
+            using (var stub = new WebSystemStub(port, args[0], args[1]))
             {
-                Console.WriteLine("Serving {0} until Enter or Ctrl+C.", prefix);
-                if (Console.ReadLine() == null)
-                {
-                    Thread.Sleep(Timeout.Infinite);
-                }
+                File.WriteAllText("WebSystemStub.crt", stub.Certificate.ExportCertificatePem());
+                Console.WriteLine("Serving https://localhost:{0}/ until Ctrl+C; its certificate is in WebSystemStub.crt.", port);
+                stub.app_.Lifetime.ApplicationStopping.WaitHandle.WaitOne();
             }
         }
 
-        private void Serve()
+        private async Task Handle(HttpContext context)
         {
-            while (this.listener_.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = this.listener_.GetContext();
-                }
-                catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is InvalidOperationException)
-                {
-                    return;
-                }
+            var request = context.Request;
+            var response = context.Response;
 
-                try
-                {
-                    this.Handle(context.Request, context.Response);
-                }
-                catch (Exception e)
-                {
-                    Console.Error.WriteLine(e);
-                }
-                finally
-                {
-                    context.Response.Close();
-                }
-            }
-        }
-
-        private void Handle(HttpListenerRequest request, HttpListenerResponse response)
-        {
             string body;
-            using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
+            using (var reader = new StreamReader(request.Body, Encoding.UTF8))
             {
-                body = reader.ReadToEnd();
+                body = await reader.ReadToEndAsync();
             }
 
-            var cookie = request.Cookies[SessionCookie];
-            var token = cookie != null ? cookie.Value : null;
-            var path = request.Url.AbsolutePath;
+            var token = request.Cookies[SessionCookie];
+            var path = request.Path.Value;
 
-            if (request.HttpMethod == "POST" && path == "/auth/login")
+            if (request.Method == "POST" && path == "/auth/login")
             {
+                // Like a sign-in form, a wrong user id or password gets a page and no session.
                 var form = HttpUtility.ParseQueryString(body);
                 if (form["id_name"] != this.userID_ || form["password"] != this.password_)
                 {
-                    response.StatusCode = (int)HttpStatusCode.Unauthorized;
+                    await Write(response, "wrong user id or password");
                     return;
                 }
 
@@ -115,8 +109,8 @@ namespace GalneVik.Stubs
                     this.sessions_.Add(token);
                 }
 
-                response.AppendCookie(new Cookie(SessionCookie, token, "/"));
-                Write(response, "logged in as " + this.userID_);
+                response.Cookies.Append(SessionCookie, token);
+                await Write(response, "logged in as " + this.userID_);
                 return;
             }
 
@@ -127,7 +121,7 @@ namespace GalneVik.Stubs
                     this.sessions_.Remove(token ?? "");
                 }
 
-                Write(response, "logged out");
+                await Write(response, "logged out");
                 return;
             }
 
@@ -143,21 +137,19 @@ namespace GalneVik.Stubs
                 return;
             }
 
-            Write(response, string.Format("{0} {1}\n{2}", request.HttpMethod, request.Url.PathAndQuery, body));
+            await Write(response, string.Format("{0} {1}{2}\n{3}", request.Method, path, request.QueryString, body));
         }
 
-        private static void Write(HttpListenerResponse response, string text)
+        private static Task Write(HttpResponse response, string text)
         {
-            var data = Encoding.UTF8.GetBytes(text);
             response.ContentType = "text/plain; charset=utf-8";
-            response.ContentLength64 = data.Length;
-            response.OutputStream.Write(data, 0, data.Length);
+            return response.WriteAsync(text, Encoding.UTF8);
         }
 
         public void Dispose()
         {
-            this.listener_.Close();
-            this.thread_.Join();
+            this.app_.StopAsync().GetAwaiter().GetResult();
+            ((IDisposable)this.app_).Dispose();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace GalneVik.Tests
     using Xunit;
 
     /// <summary>
-    /// One stand-in web system on port 80 for every test of this class.
+    /// One stand-in web system on port 443 for every test of this class, whose certificate alone is trusted.
     /// </summary>
     public class WebSystemFixture
         :
@@ -20,10 +20,16 @@ namespace GalneVik.Tests
         public const string User = "user";
         public const string Password = "secret";
 
-        private readonly WebSystemStub stub_ = new WebSystemStub("http://localhost:80/", User, Password);
+        private readonly WebSystemStub stub_ = new WebSystemStub(443, User, Password);
+
+        public WebSystemFixture()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate != null && certificate.GetCertHashString() == this.stub_.Certificate.GetCertHashString();
+        }
 
         public void Dispose()
         {
+            ServicePointManager.ServerCertificateValidationCallback = null;
             this.stub_.Dispose();
         }
     }
@@ -60,8 +66,10 @@ namespace GalneVik.Tests
         public void ARestoredSessionWorksUntilSignOut()
         {
             var login = SignIn();
-            var restored = WebSystemLoginInfo.Parse(WebSystemLoginInfo.Serialize(login));
+            var xml = WebSystemLoginInfo.Serialize(login);
+            var restored = WebSystemLoginInfo.Parse(xml);
 
+            Assert.DoesNotContain(WebSystemFixture.Password, xml);
             Assert.Equal(WebSystemFixture.User, restored.UserID);
             Assert.True(restored.HasLoggedIn);
             Assert.Equal("GET /restored\n", restored.GetRequestForString("restored"));
@@ -89,7 +97,7 @@ namespace GalneVik.Tests
         [Fact]
         public void WrongOrMissingCredentialsAndUnsignedRequestsAreRefused()
         {
-            var login = new WebSystemLoginInfo(WebSystemFixture.Host);
+            var login = SignIn();
 
             Assert.Throws<UnauthorizedAccessException>(() => login.Login(WebSystemFixture.User, "wrong"));
             Assert.False(login.HasLoggedIn);
