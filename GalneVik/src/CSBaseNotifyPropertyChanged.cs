@@ -103,13 +103,10 @@ namespace GalneVik
 		/// <param name="propertyName"></param>
 		protected virtual void RaisePropertyChanged([CallerMemberName]string propertyName = null)
 		{
-			Action act = null;
-
 			if (PropertyChanged != null)
 			{
-				if (act == null) act = () => PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 				// Goes through Dispatch so that a set Dispatcher decides where handlers run.
-				Dispatch(act);
+				Dispatch(() => PropertyChanged(this, new PropertyChangedEventArgs(propertyName)));
 			}
 		}
 
@@ -119,12 +116,9 @@ namespace GalneVik
 		/// <param name="propertyName"></param>
 		protected virtual void RaisePropertyChanging([CallerMemberName]string propertyName = null)
 		{
-			Action act = null;
-
 			if (PropertyChanging != null)
 			{
-				if (act == null) act = () => PropertyChanging(this, new PropertyChangingEventArgs(propertyName));
-				Dispatch(act);
+				Dispatch(() => PropertyChanging(this, new PropertyChangingEventArgs(propertyName)));
 			}
 		}
 

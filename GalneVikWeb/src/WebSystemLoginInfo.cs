@@ -424,8 +424,7 @@ namespace GalneVik.Web
         /// <returns>受信したページ</returns>
         public byte[] PostRequestForData(string page, IEnumerable<KeyValuePair<string, string>> data)
         {
-            var url = this.ConvertToUrlParameters(data);
-            return this.PostRequestForData(page, url);
+            return this.PostRequestForData(page, this.ConvertToUrlParameters(data));
         }
 
         /// <summary>
@@ -436,8 +435,7 @@ namespace GalneVik.Web
         /// <returns>受信したページ</returns>
         public string PostRequestForString(string page, IEnumerable<KeyValuePair<string, string>> data)
         {
-            var url = this.ConvertToUrlParameters(data);
-            return this.PostRequestForString(page, url);
+            return this.PostRequestForString(page, this.ConvertToUrlParameters(data));
         }
 
         /// <summary>
@@ -527,12 +525,9 @@ namespace GalneVik.Web
 
                 try
                 {
-                    using (var tempStream = new System.IO.MemoryStream())
+                    using (var resStream = res.GetResponseStream())
                     {
-                        using (var resStream = res.GetResponseStream())
-                        {
-                            resStream.CopyTo(stream);
-                        }
+                        resStream.CopyTo(stream);
                     }
                 }
                 catch (Exception e)
