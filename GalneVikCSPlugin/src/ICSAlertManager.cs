@@ -44,12 +44,11 @@ namespace GalneVik.CSPlugin
         void InformationMessage(ICSExceptionMessages exceptionMessages);
 
         /// <summary>
-        /// Returns one of the given choices as picked by the user; the parameter name is kept as
-        /// spelled.
+        /// Returns one of the given choices as picked by the user.
         /// </summary>
-        string AskWhich(string message, string caption, params string[] chouses);
+        string AskWhich(string message, string caption, params string[] choices);
 
-        string AskWhich(string message, params string[] chouses);
+        string AskWhich(string message, params string[] choices);
 
         bool AskYesNo(string message, string caption = null);
 

@@ -26,7 +26,7 @@ namespace GalneVik.CSPlugin
         /// <summary>
         /// Looks up the file folder for any event by its ID, not only the current one.
         /// </summary>
-        string GetCataromFilesDirectory(int evnetId);
+        string GetCataromFilesDirectory(int eventId);
 
         event EventHandler<SelectedCircleChangeEventArgs> SelectedCircleChanging;
         event EventHandler<SelectedCircleChangeEventArgs> SelectedCircleChanged;
